@@ -1,0 +1,25 @@
+/*
+ * Destroys this object once libera reaches 10. Main reads libera from the saved level12
+ * preference.
+ */
+using UnityEngine;
+[System.Serializable]
+public class destroiLevel12 : MonoBehaviour {
+	
+	public int libera;
+	
+	void Start () {
+		
+	}
+	
+	void Update () {
+		if(libera >= 10){
+			Destroy(gameObject);
+		}
+	}
+	
+	void Main () {
+		libera = PlayerPrefs.GetInt("level12");
+		
+	}
+}

@@ -1,0 +1,22 @@
+/*
+ * Destroys this object once libera, loaded from the saved "level20" key, reaches 10.
+ */
+using UnityEngine;
+using System;
+
+[Serializable]
+public class destroiLevel20 : MonoBehaviour
+{
+  public int libera;
+public destroiLevel20() {
+  }
+public virtual void Start()
+    {}
+public virtual void Update ()
+    {
+        if(libera >= 10) Destroy (gameObject);
+    }
+public virtual void Main() {
+  // An unset key reads as 0; liberaLevel20 stores 10 under this key.
+  libera = PlayerPrefs.GetInt("level20");}
+}

@@ -1,0 +1,22 @@
+/*
+ * Destroys this object once libera, loaded from the saved "level3" key, reaches 10.
+ */
+using UnityEngine;
+using System;
+
+[Serializable]
+public class destroiLevel3 : MonoBehaviour
+{
+  public int libera;
+public destroiLevel3() {
+  }
+public virtual void Start()
+    {}
+public virtual void Update ()
+    {
+        if(libera >= 10) Destroy (gameObject);
+    }
+public virtual void Main() {
+  // An unset key reads as 0; liberaLevel3 stores 10 here.
+  libera = PlayerPrefs.GetInt("level3");}
+}

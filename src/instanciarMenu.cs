@@ -1,0 +1,34 @@
+/*
+ * Instantiates menuOpcoes at this object's position and rotation in any frame where the static
+ * menu flag is true.
+ */
+using UnityEngine;
+using System;
+
+[Serializable]
+public class instanciarMenu : MonoBehaviour
+{
+  public GameObject menuOpcoes;
+  
+  [NonSerialized]
+  public static bool menu;
+public instanciarMenu() {
+  }
+public virtual void Start()
+    {}
+public virtual void Update ()
+    {
+        bool x =true;
+        
+        if(menu == x)
+        {
+            Instantiate(menuOpcoes, transform.position,transform.rotation);
+            // Resetting the shared static flag gives one copy per request; with several instances,
+            // whichever updates first consumes it.
+            menu = false;
+        }
+    }
+public virtual void Main() {
+  menu = false;
+  }
+}

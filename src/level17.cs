@@ -1,0 +1,22 @@
+/*
+ * Clicking this object's collider loads the scene "level17", which must be listed in the build.
+ */
+using UnityEngine;
+using System;
+
+[Serializable]
+public class level17 : MonoBehaviour
+{
+public level17() {
+  }
+public virtual void Start()
+    {}
+public virtual void Update ()
+    {}
+public virtual void OnMouseDown()
+    {
+        Application.LoadLevel("level17");
+    }
+public virtual void Main() {
+  }
+}

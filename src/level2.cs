@@ -1,0 +1,22 @@
+/*
+ * Clicking this object's collider loads the scene "level2", which must be listed in the build.
+ */
+using UnityEngine;
+using System;
+
+[Serializable]
+public class level2 : MonoBehaviour
+{
+public level2() {
+  }
+public virtual void Start()
+    {}
+public virtual void Update ()
+    {}
+public virtual void OnMouseDown()
+    {
+        Application.LoadLevel("level2");
+    }
+public virtual void Main() {
+  }
+}

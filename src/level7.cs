@@ -1,0 +1,22 @@
+/*
+ * Clicking this object's collider loads the scene "level7", which must be listed in the build.
+ */
+using UnityEngine;
+using System;
+
+[Serializable]
+public class level7 : MonoBehaviour
+{
+public level7() {
+  }
+public virtual void Start()
+    {}
+public virtual void Update ()
+    {}
+public virtual void OnMouseDown()
+    {
+        Application.LoadLevel("level7");
+    }
+public virtual void Main() {
+  }
+}

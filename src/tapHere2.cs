@@ -1,0 +1,31 @@
+/*
+ * While mudaPosicao is true, every frame moves this object to x 1070, keeping y and z.
+ */
+using UnityEngine;
+using System;
+
+[Serializable]
+public class tapHere2 : MonoBehaviour
+{
+  /// <summary>
+  /// Clearing it stops the pinning but leaves the object wherever it was last placed.
+  /// </summary>
+  public bool mudaPosicao;
+public tapHere2() {
+  }
+public virtual void Start()
+    {}
+public virtual void Update ()
+    {
+        bool x =true;
+        
+        if(mudaPosicao == x)
+        {
+            Vector3 tempVar4 = GetComponent<Transform>().position;
+            tempVar4.x = 1070;
+		    GetComponent<Transform>().position = tempVar4;
+        }
+    }
+public virtual void Main() {
+  }
+}

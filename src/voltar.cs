@@ -1,0 +1,22 @@
+/*
+ * Voltar loads the scene "start"; unlike telainicial, it handles no mouse event itself.
+ */
+using UnityEngine;
+using System;
+
+[Serializable]
+public class voltar : MonoBehaviour
+{
+public voltar() {
+  }
+public virtual void Start()
+    {}
+public virtual void Update ()
+    {}
+public virtual void Voltar()
+    {
+        Application.LoadLevel("start");
+    }
+public virtual void Main() {
+  }
+}
