@@ -11,6 +11,7 @@ public class BarrilLado : MonoBehaviour {
  public float velocidade;
 
 	void Start () {
+		Main();
 	
 	}
 	

@@ -7,14 +7,11 @@ using UnityEngine;
 [System.Serializable]
 public class BarrilLado2 : MonoBehaviour {
 
-	/// <summary>
-	/// Static, so every instance shares this one timer and each instance's Update adds deltaTime to
-	/// it; with two instances it advances twice per frame.
-	/// </summary>
-	public static float tempo;
+	public float tempo;
 	public float velocidade;
 	
 	void Start () {
+		Main();
 		
 	}
 	

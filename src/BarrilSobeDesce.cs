@@ -11,6 +11,7 @@ public float tempo;
 public float velocidade;
 	
 	void Start () {
+		Main();
 		
 	}
 	

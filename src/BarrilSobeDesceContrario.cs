@@ -7,14 +7,11 @@ using UnityEngine;
 [System.Serializable]
 public class BarrilSobeDesceContrario : MonoBehaviour {
 	
-	/// <summary>
-	/// Static, so every instance shares this timer and each instance's Update advances the same
-	/// cycle.
-	/// </summary>
-	public static float tempo;
+	public float tempo;
 	public float velocidade;
 	
 	void Start () {
+		Main();
 		
 	}
 	

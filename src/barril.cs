@@ -12,6 +12,7 @@ public class barril : MonoBehaviour {
 	public bool tiro;
 	
 	void Start () {
+		Main();
 		
 		
 	}

@@ -16,6 +16,7 @@ public class barril1 : MonoBehaviour {
 	public float rotacao;
 
 	void Start () {
+		Main();
 		anim = GetComponent( "Animator" ) as Animator; 
 
 	}

@@ -12,6 +12,7 @@ public class barril2 : MonoBehaviour {
 	public bool tiro;
 	
 	void Start () {
+		Main();
 		
 		
 	}

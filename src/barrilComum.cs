@@ -19,6 +19,7 @@ public class barrilComum : MonoBehaviour {
 	public float rotacao;
 
 	void Start () {
+		Main();
 		anim = GetComponent( "Animator" ) as Animator; 
 		
 	}
@@ -27,7 +28,7 @@ public class barrilComum : MonoBehaviour {
 		if(gira == true){
 		transform.Rotate(0, 0, -rotacao * Time.deltaTime);
 	}
-		if(gameObject.name == "tongy2(clone)"){
+		if(gameObject.name == "tongy2(Clone)"){
 			BoxCollider a;
 			a = (BoxCollider)gameObject.GetComponent(typeof(BoxCollider));
 			a.enabled = false;

@@ -18,6 +18,7 @@ public class barrilIncomum : MonoBehaviour {
 	public float rotacao;
 	
 	void Start () {
+		Main();
 		anim = GetComponent("Animator") as Animator;
 	}
 	
@@ -25,7 +26,7 @@ public class barrilIncomum : MonoBehaviour {
 		if(gira == true){
 			transform.Rotate(0, 0, -rotacao * Time.deltaTime);
 		}
-		if(gameObject.name == "tongy2(clone)"){
+		if(gameObject.name == "tongy2(Clone)"){
 			BoxCollider a;
 			a = (BoxCollider)gameObject.GetComponent(typeof(BoxCollider));
 			a.enabled = false;

@@ -9,6 +9,7 @@ public class destroiLevel10 : MonoBehaviour {
 	public int libera;
 
 	void Start () {
+		Main();
 	
 	}
 	

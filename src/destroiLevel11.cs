@@ -9,6 +9,7 @@ public class destroiLevel11 : MonoBehaviour {
 	public int libera;
 	
 	void Start () {
+		Main();
 		
 	}
 	

@@ -9,6 +9,7 @@ public class destroiLevel12 : MonoBehaviour {
 	public int libera;
 	
 	void Start () {
+		Main();
 		
 	}
 	

@@ -9,6 +9,7 @@ public class destroiLevel13 : MonoBehaviour {
 	public int libera;
 	
 	void Start () {
+		Main();
 		
 	}
 	

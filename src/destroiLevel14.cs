@@ -11,7 +11,7 @@ public class destroiLevel14 : MonoBehaviour
 public destroiLevel14() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

@@ -11,7 +11,7 @@ public class destroiLevel15 : MonoBehaviour
 public destroiLevel15() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

@@ -11,7 +11,7 @@ public class destroiLevel16 : MonoBehaviour
 public destroiLevel16() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

@@ -11,7 +11,7 @@ public class destroiLevel17 : MonoBehaviour
 public destroiLevel17() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

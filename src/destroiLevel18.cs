@@ -11,7 +11,7 @@ public class destroiLevel18 : MonoBehaviour
 public destroiLevel18() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

@@ -11,7 +11,7 @@ public class destroiLevel19 : MonoBehaviour
 public destroiLevel19() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

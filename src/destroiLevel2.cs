@@ -11,7 +11,7 @@ public class destroiLevel2 : MonoBehaviour
 public destroiLevel2() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

@@ -11,7 +11,7 @@ public class destroiLevel20 : MonoBehaviour
 public destroiLevel20() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

@@ -11,7 +11,7 @@ public class destroiLevel21 : MonoBehaviour
 public destroiLevel21() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

@@ -11,7 +11,7 @@ public class destroiLevel3 : MonoBehaviour
 public destroiLevel3() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

@@ -11,7 +11,7 @@ public class destroiLevel4 : MonoBehaviour
 public destroiLevel4() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

@@ -11,7 +11,7 @@ public class destroiLevel5 : MonoBehaviour
 public destroiLevel5() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

@@ -11,7 +11,7 @@ public class destroiLevel6 : MonoBehaviour
 public destroiLevel6() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

@@ -11,7 +11,7 @@ public class destroiLevel7 : MonoBehaviour
 public destroiLevel7() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

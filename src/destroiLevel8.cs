@@ -11,7 +11,7 @@ public class destroiLevel8 : MonoBehaviour
 public destroiLevel8() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

@@ -11,7 +11,7 @@ public class destroiLevel9 : MonoBehaviour
 public destroiLevel9() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         if(libera >= 10) Destroy (gameObject);

@@ -16,6 +16,7 @@ public class e : MonoBehaviour {
 	public float rotacao;
 
 	void Start () {
+		Main();
 		anim = GetComponent( "Animator" ) as Animator; 
 		
 	}

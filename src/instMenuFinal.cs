@@ -15,7 +15,7 @@ public class instMenuFinal : MonoBehaviour
 public instMenuFinal() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         bool x =true;

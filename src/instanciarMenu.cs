@@ -15,7 +15,7 @@ public class instanciarMenu : MonoBehaviour
 public instanciarMenu() {
   }
 public virtual void Start()
-    {}
+    { Main(); }
 public virtual void Update ()
     {
         bool x =true;
