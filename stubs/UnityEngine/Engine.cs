@@ -44,11 +44,7 @@ namespace UnityEngine
 		/// <summary>Drops the running scene and loads the one at that index of the build order now.</summary>
 		public static void Load (int index)
 		{
-			scene.Clear ();
-			routines.Clear ();
-			contacts.Clear ();
-			destroys.Clear ();
-			pendingLevel = -1;
+			Clear ();
 			Application.loadedLevel = index;
 			LoadScene?.Invoke (BuildOrder [index]);
 		}
@@ -56,15 +52,20 @@ namespace UnityEngine
 		/// <summary>Clears the scene, the saved values and the clocks.</summary>
 		public static void Reset ()
 		{
+			Clear ();
+			PlayerPrefs.values.Clear ();
+			Time.timeScale = 1;
+			Time.time = 0;
+			clock = 0;
+		}
+
+		static void Clear ()
+		{
 			scene.Clear ();
 			routines.Clear ();
 			contacts.Clear ();
 			destroys.Clear ();
 			pendingLevel = -1;
-			PlayerPrefs.values.Clear ();
-			Time.timeScale = 1;
-			Time.time = 0;
-			clock = 0;
 		}
 
 		static bool Live (GameObject obj) => obj.active && !obj.destroyed;
