@@ -14,7 +14,6 @@ using UnityEngine;
 public class SceneFile
 {
 	public readonly List<GameObject> objects = new List<GameObject> ();
-	public readonly List<GameObject> prefabs = new List<GameObject> ();
 
 	public static SceneFile Parse (string text)
 	{
@@ -34,7 +33,8 @@ public class SceneFile
 				obj = new GameObject (rest);
 				part = null;
 				named [rest] = obj;
-				(words [0] == "object" ? file.objects : file.prefabs).Add (obj);
+				if (words [0] == "object")
+					file.objects.Add (obj);
 			} else if (obj == null)
 				throw new FormatException ("line " + number + ": an object or prefab line must come first");
 			else if (words [0] == "tag")

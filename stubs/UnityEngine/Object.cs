@@ -129,8 +129,6 @@ namespace UnityEngine
 
 		public T GetComponent<T> () where T : Component => (T)GetComponent (typeof(T));
 
-		public Component[] GetComponents () => components.ToArray ();
-
 		/// <summary>An active object of the running scene with that name, else null.</summary>
 		public static GameObject Find (string name)
 		{
