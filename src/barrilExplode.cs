@@ -19,6 +19,8 @@ public class barrilExplode : MonoBehaviour {
 			script = (barrilComum)player.GetComponent(typeof(barrilComum));
 			if(tempo >= 4.5f){
 				StartCoroutine(script.Shoot());
+				tempo = 0;
+				contagem = false;
 			}
 		}
 }

@@ -213,7 +213,8 @@ public class JobTests
 	public void TimersDestroyReactivateAndExplode ()
 	{
 		Open ("level1", Bala + Capture + "object contagem\ncomponent contagem\nobject regressiva\ncomponent contagemRegressiva\nobject ativa\ncomponent ativaCanvas\ncanvas = canvas\nobject canvas\ninactive\n"
-			+ "prefab dinamite\nobject explode\ntag barril\nposition 2 0 0\ncollider 1 1\ncomponent barrilComum\nbala = bala\ncomponent Animator\ncomponent barrilExplode\nplayer = explode\ndinamite = dinamite");
+			+ "prefab dinamite\nobject explode\ntag barril\nposition 2 0 0\ncollider 1 1\ncomponent barrilComum\nbala = bala\ncomponent Animator\ncomponent barrilColisor\ncomponent barrilExplode\nplayer = explode\ndinamite = dinamite\n"
+			+ Capture.Replace ("object tiro\n", "object tiro2\nposition -70 0 0\n"));
 		Wait (0.3f);
 		Assert.Equal ((1, false, 0), (Count ("dinamite(Clone)"), Find ("canvas").activeSelf, Count ("bala(Clone)")));
 		Wait (1.2f);
@@ -223,6 +224,11 @@ public class JobTests
 		Assert.Null (Find ("regressiva"));
 		Wait (0.3f);
 		Assert.Equal (1, Count ("bala(Clone)"));
+		// A later hit re-arms the barrel and starts a fresh 4.5 s count, not an instant shot.
+		Wait (2.5f);
+		Assert.Equal ((2, 1), (Count ("dinamite(Clone)"), Count ("bala(Clone)")));
+		Wait (4.5f);
+		Assert.Equal (2, Count ("bala(Clone)"));
 	}
 
 	[Fact]
