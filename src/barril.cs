@@ -25,8 +25,7 @@ public class barril : MonoBehaviour {
 
 	public IEnumerator OnMouseUp () 
 	{
-		bool x = true;
-		if(tiro == x){
+		if(tiro == true){
 		Instantiate(this.bala, transform.position, transform.rotation);
 			tiro = false;
 			// Until the retag, the barrel keeps the tag an incoming projectile cleared, so its own

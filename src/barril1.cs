@@ -30,8 +30,7 @@ public class barril1 : MonoBehaviour {
 	
 	public IEnumerator Shoot () 
 	{
-		bool x = true;
-		if(tiro == x){
+		if(tiro == true){
 			Instantiate(this.bala, transform.position, transform.rotation);
 			anim.SetBool( "normal", false );
 		anim.SetBool( "cospe", true );

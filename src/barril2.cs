@@ -25,8 +25,7 @@ public class barril2 : MonoBehaviour {
 	
 	public IEnumerator OnMouseUp () 
 	{
-		bool x = true;
-		if(tiro == x){
+		if(tiro == true){
 			Instantiate(this.bala, transform.position, transform.rotation);
 			tiro = false;
 			// The barrel tag returns only after one second, while the fired projectile moves away.

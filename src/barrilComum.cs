@@ -52,8 +52,7 @@ public class barrilComum : MonoBehaviour {
 	
 	public IEnumerator Shoot () 
 	{
-		bool bt = true;
-		if(tiro == bt){
+		if(tiro == true){
 			// Forcing z to zero keeps the projectile on the play plane whatever depth the barrel
 			// has.
 			Instantiate(this.bala, new Vector3(transform.position.x,
@@ -76,8 +75,7 @@ public class barrilComum : MonoBehaviour {
 	}
 	public IEnumerator Shoot2 () 
 	{
-		bool bt = true;
-		if(tiro == bt){
+		if(tiro == true){
 			Instantiate(bala2, new Vector3(transform.position.x,
 			                                                transform.position.y, 0), transform.rotation);
 			anim.SetBool( "normal", false );

@@ -56,8 +56,7 @@ public class barrilIncomum : MonoBehaviour {
 	
 	public IEnumerator Shoot () 
 	{
-		bool bt = true;
-		if(tiro == bt){
+		if(tiro == true){
 			Instantiate(this.bala, new Vector3(transform.position.x, transform.position.y, 0), transform.rotation);
 			anim.SetBool( "normal", false );
 			anim.SetBool( "cospe", true );
@@ -74,8 +73,7 @@ public class barrilIncomum : MonoBehaviour {
 	
 	public IEnumerator Shoot2 () 
 	{
-		bool bt = true;
-		if(tiro == bt){
+		if(tiro == true){
 			Instantiate(bala2, new Vector3(transform.position.x, transform.position.y, 0), transform.rotation);
 			anim.SetBool( "normal", false );
 			anim.SetBool( "cospe", true );

@@ -18,9 +18,7 @@ public virtual void Start()
     { Main(); }
 public virtual void Update ()
     {
-        bool x =true;
-        
-        if(menu == x)
+        if(menu == true)
         {
             Instantiate(fim, transform.position,transform.rotation);
             // Resetting the shared static flag gives one copy per request; with several instances,

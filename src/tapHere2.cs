@@ -17,9 +17,7 @@ public virtual void Start()
     {}
 public virtual void Update ()
     {
-        bool x =true;
-        
-        if(mudaPosicao == x)
+        if(mudaPosicao == true)
         {
             Vector3 tempVar4 = GetComponent<Transform>().position;
             tempVar4.x = 1070;
