@@ -29,9 +29,8 @@ public class barrilComum : MonoBehaviour {
 		transform.Rotate(0, 0, -rotacao * Time.deltaTime);
 	}
 		if(gameObject.name == "tongy2(Clone)"){
-			BoxCollider a;
-			a = (BoxCollider)gameObject.GetComponent(typeof(BoxCollider));
-			a.enabled = false;
+			BoxCollider colisor = (BoxCollider)gameObject.GetComponent(typeof(BoxCollider));
+			colisor.enabled = false;
 		}
 		}
 

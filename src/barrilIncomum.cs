@@ -27,9 +27,8 @@ public class barrilIncomum : MonoBehaviour {
 			transform.Rotate(0, 0, -rotacao * Time.deltaTime);
 		}
 		if(gameObject.name == "tongy2(Clone)"){
-			BoxCollider a;
-			a = (BoxCollider)gameObject.GetComponent(typeof(BoxCollider));
-			a.enabled = false;
+			BoxCollider colisor = (BoxCollider)gameObject.GetComponent(typeof(BoxCollider));
+			colisor.enabled = false;
 		}
 	}
 	

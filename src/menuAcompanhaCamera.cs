@@ -26,18 +26,18 @@ public virtual void Update ()
         // object named exactly "Main Camera" must exist.
         camera1 = GameObject.Find("Main Camera");
 		posicao = camera1.gameObject.GetComponent(typeof(Transform)) as Transform;
-		GetComponent<Transform>().position = Vector3.SmoothDamp(GetComponent<Transform>().position, new Vector3(posicao.position.x, posicao.position.y, posicao.position.z), ref velocity, smoothTime);
+		GetComponent<Transform>().position = Vector3.SmoothDamp(GetComponent<Transform>().position, posicao.position, ref velocity, smoothTime);
 		{
-			Vector3 tempVar = GetComponent<Transform>().position;
+			Vector3 ajuste = GetComponent<Transform>().position;
 			// For a camera at (12, 3, -10), the damped y and z are overwritten here, leaving this
 			// object easing toward x 12 at y 0, z -5.
-			tempVar.y = 0;
-			GetComponent<Transform>().position = tempVar;
+			ajuste.y = 0;
+			GetComponent<Transform>().position = ajuste;
 		}
 		{
-			Vector3 tempVar2 = GetComponent<Transform>().position;
-			tempVar2.z =  -5;
-			GetComponent<Transform>().position = tempVar2;
+			Vector3 ajuste = GetComponent<Transform>().position;
+			ajuste.z =  -5;
+			GetComponent<Transform>().position = ajuste;
 		}
     }
 public virtual void Main() {

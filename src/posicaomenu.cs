@@ -13,9 +13,9 @@ public virtual void Start()
     {}
 public virtual void Update ()
     {
-        Vector3 tempVar3 = GetComponent<Transform>().position;
-		tempVar3.x = 80;
-		GetComponent<Transform>().position = tempVar3;
+        Vector3 ajuste = GetComponent<Transform>().position;
+		ajuste.x = 80;
+		GetComponent<Transform>().position = ajuste;
     }
 public virtual void Main() {
   }

@@ -19,9 +19,9 @@ public virtual void Update ()
     {
         if(mudaPosicao == true)
         {
-            Vector3 tempVar4 = GetComponent<Transform>().position;
-            tempVar4.x = 1070;
-		    GetComponent<Transform>().position = tempVar4;
+            Vector3 ajuste = GetComponent<Transform>().position;
+            ajuste.x = 1070;
+		    GetComponent<Transform>().position = ajuste;
         }
     }
 public virtual void Main() {
