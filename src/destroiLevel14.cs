@@ -8,8 +8,6 @@ using System;
 public class destroiLevel14 : MonoBehaviour
 {
   public int libera;
-public destroiLevel14() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

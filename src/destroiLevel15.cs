@@ -8,8 +8,6 @@ using System;
 public class destroiLevel15 : MonoBehaviour
 {
   public int libera;
-public destroiLevel15() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

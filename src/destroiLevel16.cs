@@ -8,8 +8,6 @@ using System;
 public class destroiLevel16 : MonoBehaviour
 {
   public int libera;
-public destroiLevel16() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 public class destroiLevel17 : MonoBehaviour
 {
   public int libera;
-public destroiLevel17() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

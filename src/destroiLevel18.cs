@@ -8,8 +8,6 @@ using System;
 public class destroiLevel18 : MonoBehaviour
 {
   public int libera;
-public destroiLevel18() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

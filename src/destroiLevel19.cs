@@ -8,8 +8,6 @@ using System;
 public class destroiLevel19 : MonoBehaviour
 {
   public int libera;
-public destroiLevel19() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 public class destroiLevel2 : MonoBehaviour
 {
   public int libera;
-public destroiLevel2() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 public class destroiLevel20 : MonoBehaviour
 {
   public int libera;
-public destroiLevel20() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 public class destroiLevel21 : MonoBehaviour
 {
   public int libera;
-public destroiLevel21() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 public class destroiLevel3 : MonoBehaviour
 {
   public int libera;
-public destroiLevel3() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

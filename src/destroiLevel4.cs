@@ -8,8 +8,6 @@ using System;
 public class destroiLevel4 : MonoBehaviour
 {
   public int libera;
-public destroiLevel4() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

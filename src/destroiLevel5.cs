@@ -8,8 +8,6 @@ using System;
 public class destroiLevel5 : MonoBehaviour
 {
   public int libera;
-public destroiLevel5() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

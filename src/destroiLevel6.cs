@@ -8,8 +8,6 @@ using System;
 public class destroiLevel6 : MonoBehaviour
 {
   public int libera;
-public destroiLevel6() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

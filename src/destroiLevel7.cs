@@ -8,8 +8,6 @@ using System;
 public class destroiLevel7 : MonoBehaviour
 {
   public int libera;
-public destroiLevel7() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 public class destroiLevel8 : MonoBehaviour
 {
   public int libera;
-public destroiLevel8() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 public class destroiLevel9 : MonoBehaviour
 {
   public int libera;
-public destroiLevel9() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class info : MonoBehaviour
 {
-public info() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class inicio : MonoBehaviour
 {
-public inicio() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

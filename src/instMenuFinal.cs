@@ -12,8 +12,6 @@ public class instMenuFinal : MonoBehaviour
   
   [NonSerialized]
   public static bool menu;
-public instMenuFinal() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

@@ -12,8 +12,6 @@ public class instanciarMenu : MonoBehaviour
   
   [NonSerialized]
   public static bool menu;
-public instanciarMenu() {
-  }
 public virtual void Start()
     { Main(); }
 public virtual void Update ()

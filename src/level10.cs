@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level10 : MonoBehaviour
 {
-public level10() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

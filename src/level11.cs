@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level11 : MonoBehaviour
 {
-public level11() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level12 : MonoBehaviour
 {
-public level12() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

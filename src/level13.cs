@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level13 : MonoBehaviour
 {
-public level13() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

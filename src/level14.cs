@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level14 : MonoBehaviour
 {
-public level14() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level15 : MonoBehaviour
 {
-public level15() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

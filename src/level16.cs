@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level16 : MonoBehaviour
 {
-public level16() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

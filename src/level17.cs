@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level17 : MonoBehaviour
 {
-public level17() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level18 : MonoBehaviour
 {
-public level18() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level19 : MonoBehaviour
 {
-public level19() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

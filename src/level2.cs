@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level2 : MonoBehaviour
 {
-public level2() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level20 : MonoBehaviour
 {
-public level20() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

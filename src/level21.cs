@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level21 : MonoBehaviour
 {
-public level21() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level3 : MonoBehaviour
 {
-public level3() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

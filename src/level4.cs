@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level4 : MonoBehaviour
 {
-public level4() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level5 : MonoBehaviour
 {
-public level5() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

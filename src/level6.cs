@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level6 : MonoBehaviour
 {
-public level6() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

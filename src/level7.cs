@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level7 : MonoBehaviour
 {
-public level7() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

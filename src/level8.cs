@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level8 : MonoBehaviour
 {
-public level8() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

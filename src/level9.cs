@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class level9 : MonoBehaviour
 {
-public level9() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

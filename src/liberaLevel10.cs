@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class liberaLevel10 : MonoBehaviour
 {
-public liberaLevel10() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

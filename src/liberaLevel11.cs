@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class liberaLevel11 : MonoBehaviour
 {
-public liberaLevel11() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

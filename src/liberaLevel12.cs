@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class liberaLevel12 : MonoBehaviour
 {
-public liberaLevel12() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class liberaLevel13 : MonoBehaviour
 {
-public liberaLevel13() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel14 : MonoBehaviour
 {
-public liberaLevel14() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel15 : MonoBehaviour
 {
-public liberaLevel15() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel16 : MonoBehaviour
 {
-public liberaLevel16() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel17 : MonoBehaviour
 {
-public liberaLevel17() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel18 : MonoBehaviour
 {
-public liberaLevel18() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel19 : MonoBehaviour
 {
-public liberaLevel19() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

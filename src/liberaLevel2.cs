@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel2 : MonoBehaviour
 {
-public liberaLevel2() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel20 : MonoBehaviour
 {
-public liberaLevel20() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

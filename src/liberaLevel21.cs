@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel21 : MonoBehaviour
 {
-public liberaLevel21() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel3 : MonoBehaviour
 {
-public liberaLevel3() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel4 : MonoBehaviour
 {
-public liberaLevel4() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel5 : MonoBehaviour
 {
-public liberaLevel5() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

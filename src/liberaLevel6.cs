@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel6 : MonoBehaviour
 {
-public liberaLevel6() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel7 : MonoBehaviour
 {
-public liberaLevel7() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel8 : MonoBehaviour
 {
-public liberaLevel8() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class liberaLevel9 : MonoBehaviour
 {
-public liberaLevel9() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

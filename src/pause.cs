@@ -11,8 +11,6 @@ public class pause : MonoBehaviour
 public float tempo;
     public GameObject canvas;
     public GameObject canvas2;
-public pause() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class play : MonoBehaviour
 {
-public play() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class posicaomenu : MonoBehaviour
 {
-public posicaomenu() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class proximaFase : MonoBehaviour
 {
-public proximaFase() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -8,8 +8,6 @@ using System;
 [Serializable]
 public class somBateu : MonoBehaviour
 {
-public somBateu() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

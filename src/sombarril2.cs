@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class sombarril2 : MonoBehaviour
 {
-public sombarril2() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

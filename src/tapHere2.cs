@@ -11,8 +11,6 @@ public class tapHere2 : MonoBehaviour
   /// Clearing it stops the pinning but leaves the object wherever it was last placed.
   /// </summary>
   public bool mudaPosicao;
-public tapHere2() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

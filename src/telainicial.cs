@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class telainicial : MonoBehaviour
 {
-public telainicial() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()

@@ -7,8 +7,6 @@ using System;
 [Serializable]
 public class voltar : MonoBehaviour
 {
-public voltar() {
-  }
 public virtual void Start()
     {}
 public virtual void Update ()
